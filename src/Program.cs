@@ -82,7 +82,7 @@ namespace ConsoleApplication1
                 Console.WriteLine("\n");
                 for (int j = 0; j < n; j++)
                 {
-                    Console.Write(String.Format("{0,3:f2}", mas[i, j]));
+                    Console.Write(String.Format("{0,8:f2}", mas[i, j]));
                 }
             }
 
