@@ -9,20 +9,20 @@ namespace ConsoleApplication1
         {
 
             Console.Write(message);
-            string a = "";
-            double n = 1;
-            double b = 1;
-            bool lol = false; ;
+            string input = "";
+            double attempt = 1;
+            double value = 1;
+            bool accepted = false; ;
 
                 do
                 {
                     try
                     {
-                        lol = true;
-                        a = Console.ReadLine();
-                        b = Double.Parse(a);
-                        int c = (int)b;
-                        if ((c / b != 1) || (c == 0) || (b < 0))
+                        accepted = true;
+                        input = Console.ReadLine();
+                        value = Double.Parse(input);
+                        int whole = (int)value;
+                        if ((whole / value != 1) || (whole == 0) || (value < 0))
                         {
                             if (message != "")
                             {
@@ -37,9 +37,9 @@ namespace ConsoleApplication1
                         Console.WriteLine("Введённые данные неверны, повторите попытку");
                         Console.ForegroundColor = ConsoleColor.Gray;
                         Console.Write(message);
-                        lol = false;
-                        n = n + 1;
-                        if (n > 5)
+                        accepted = false;
+                        attempt = attempt + 1;
+                        if (attempt > 5)
                         {
                             for (int i = 3; i > 0; i--)
                             {
@@ -54,9 +54,9 @@ namespace ConsoleApplication1
                         }
                     }
                     Console.ForegroundColor = ConsoleColor.Gray;
-                } while ((lol == false) && (n <= 5));
+                } while ((accepted == false) && (attempt <= 5));
 
-            return b;
+            return value;
 
         }
         static void Main(string[] args)
