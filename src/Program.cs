@@ -9,18 +9,16 @@ namespace ConsoleApplication1
         {
 
             Console.Write(message);
-            string input = "";
             double attempt = 1;
             double value = 1;
-            bool accepted = false; ;
+            bool accepted = false;
 
                 do
                 {
                     try
                     {
                         accepted = true;
-                        input = Console.ReadLine();
-                        value = Double.Parse(input);
+                        value = Double.Parse(Console.ReadLine());
                         int whole = (int)value;
                         if ((whole / value != 1) || (whole == 0) || (value < 0))
                         {
